@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ExitGame : MonoBehaviour {
+
+
+	void OnMouseDown(){
+		Application.Quit ();
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class PJarCount : MonoBehaviour {
+	private PauseGame pauseGame;
+	private int pJarCount;
+	private Text pJarText;
+
+	// Use this for initialization
+	void Start () 
+	{
+		pauseGame = GameObject.Find ("UIManager").GetComponent <PauseGame> ();
+		pJarText = GetComponent <Text> ();
+	}
+
+	void Update () 
+	{
+		pJarCount = pauseGame.pJarCount;
+		pJarText.text = "X" + pJarCount.ToString ();
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class copyText : MonoBehaviour {
+	
+	public string phrase;
+	EndGameText textCopy;
+	Text quote;
+	// Use this for initialization
+	void Start () {
+		textCopy = GetComponentInParent <EndGameText>();
+		quote = GetComponent <Text>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		phrase = textCopy.phrase;
+		quote.text = phrase;
+	}
+}
