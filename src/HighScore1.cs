@@ -32,6 +32,7 @@ public class HighScore1 : MonoBehaviour {
 
 	public void UpdateScore()
 	{
+		player = GameObject.Find ("Player").GetComponent <ArcherController> ();
 		if (player.dead && addCount) 
 		{
 			if(deathCount == 5)

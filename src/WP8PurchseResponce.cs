@@ -24,7 +24,7 @@ public class WP8PurchseResponce  {
 
 	public bool IsSuccses {
 		get {
-			if(_code == WP8PurchaseCodes.SUCCESSFULLY_COMPLETE) {
+			if(_code == WP8PurchaseCodes.SUCCSES) {
 				return true;
 			} else {
 				return false;

@@ -1,0 +1,12 @@
+namespace LormeVel.FLE
+{
+    public class CEvent
+    {
+        public object data;
+
+        public CEvent(object data)
+        {
+            this.data = data;
+        }
+    }
+}
