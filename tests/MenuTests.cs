@@ -86,9 +86,9 @@ public class MenuTests {
 	[Fact]
 	public void LeaderboardShowsEachBoardsBest() {
 		Open("MainMenu");
-		UM_GameServiceManager.instance.SubmitScore("Pure_Leaderboard", 1234);
+		UM_GameServiceManager.instance.SubmitScore("Pure_Leaderboard", 99999999);
 		string printed = Output(() => Do("click Leaderboard"));
-		Assert.Contains("Pure_Leaderboard: 1234", printed);
+		Assert.Contains("Pure_Leaderboard: 99999999", printed);
 		Assert.Equal("ldr_brd_btn_pop", State("Leaderboard"));
 	}
 

@@ -151,10 +151,14 @@ public class RunTests {
 		Spawner.bullsOnly = true;
 		Score.snow = true;
 		Score.points = 100001;
-		Wait(12);
-		Assert.NotEmpty(Clones("SuperTarget"));
-		Assert.NotEmpty(Clones("SnowMound"));
-		Assert.True(Clones("SlideJumpObstacle").Any() || Player.dead);
+		bool superTarget = false, snowMound = false, slideJump = false;
+		for (int i = 0; i < 720; i++) {
+			Host.Frame();
+			superTarget |= Clones("SuperTarget").Any();
+			snowMound |= Clones("SnowMound").Any();
+			slideJump |= Clones("SlideJumpObstacle").Any();
+		}
+		Assert.True(superTarget && snowMound && slideJump);
 	}
 
 	[Fact]
