@@ -8,7 +8,9 @@ public class MenuTests {
 	[Fact]
 	public void StartMakesTheSaveFileAndASecondStartShowsItsJars() {
 		Start();
-		Wait(2.9f);
+		string printed = Output(() => Wait(2.9f));
+		Assert.Contains("Ads: init", printed);
+		Assert.Contains("Store: init", printed);
 		Assert.Equal(Scenes.First, Application.loadedLevelName);
 		Assert.True(File.Exists(SaveFile));
 		Wait(0.2f);
