@@ -10,10 +10,18 @@ public static class Scenes {
 	static Dictionary<string, Action> buttons = new Dictionary<string, Action>();
 
 	public static void Register() {
-		Host.Scene(First, Splash);
-		Host.Scene("MainMenu", MainMenu);
-		Host.Scene("Level", Level);
-		Host.Scene("Tutorial", Tutorial);
+		Scene(First, Splash);
+		Scene("MainMenu", MainMenu);
+		Scene("Level", Level);
+		Scene("Tutorial", Tutorial);
+	}
+
+	// Each scene starts with only its own buttons.
+	static void Scene(string name, Action build) {
+		Host.Scene(name, () => {
+			buttons.Clear();
+			build();
+		});
 	}
 
 	// Does what the scene's UI button of that name calls.
@@ -25,7 +33,6 @@ public static class Scenes {
 	}
 
 	static void Splash() {
-		buttons.Clear();
 		Make("SplashThenMainMenu", typeof(SplashThenMainMenu));
 		Make("GMLogin", typeof(GMLogin));
 		Make("GUIWorkaround", typeof(GUIWorkaround));
@@ -37,7 +44,6 @@ public static class Scenes {
 	}
 
 	static void MainMenu() {
-		buttons.Clear();
 		foreach (string name in new[] { "Play", "Exit", "Tutorial", "QuitMenu", "Leaderboard", "Title", "Shop", "ShopMenu", "CloseShop" })
 			Make(name, typeof(Animator)).GetComponent<Animator>().enabled = false;
 		Make("Banner", typeof(BannerAd));
@@ -73,7 +79,6 @@ public static class Scenes {
 	}
 
 	static void Level() {
-		buttons.Clear();
 		Box(Make("FireArea"), 20, 10, true, "FireMask");
 		Make("Main Camera", 0, 0, typeof(Camera), typeof(setCameraSize)).tag = "MainCamera";
 		Ground();
@@ -140,7 +145,6 @@ public static class Scenes {
 	}
 
 	static void Tutorial() {
-		buttons.Clear();
 		Ground();
 		Make("Blackscreen", typeof(SpriteRenderer), typeof(Animator));
 		TutorialArcherController archer = Player(typeof(TutorialArcherController), 8).GetComponent<TutorialArcherController>();
