@@ -85,7 +85,7 @@ public static class Scenes {
 		GameObject blackscreen = Make("Blackscreen", typeof(SpriteRenderer), typeof(Animator));
 		ArcherController archer = Player(typeof(ArcherController), 10).GetComponent<ArcherController>();
 		archer.blackscreen = blackscreen;
-		archer.projectile = Arrow(typeof(CreateArrowAtImpact));
+		archer.projectile = Arrow(typeof(CreateArrowAtImpact), typeof(ScrollAcross));
 		archer.projectileSpeed = 8;
 		archer.projectileHeight = 7;
 		Make("HighestScore1", typeof(HighScore1));
@@ -108,7 +108,7 @@ public static class Scenes {
 		spawner.slideJumpObstacle = Obstacle("SlideJumpObstacle", 0, "JumpSlide", typeof(ScrollAcross));
 		spawner.target = Target("Target", "Target", "Bullseye", typeof(ScrollAcross));
 		spawner.bullsOnlyT = Target("SuperTarget", "Bullseye", "GoldenBullseye", typeof(ScrollAcross));
-		spawner.snowObscure = Host.Prefab(Make("SnowMound", typeof(SpriteRenderer), typeof(Animator), typeof(SnowMelt), typeof(ScrollAcross)));
+		spawner.snowObscure = Host.Prefab(Box(Make("SnowMound", typeof(SpriteRenderer), typeof(Animator), typeof(SnowMelt), typeof(ScrollAcross), typeof(DestroyEverything)), 0.5f, 0.5f, true, null));
 		spawner.powerJar = Obstacle("PowerJar", 0, "PowerJar", typeof(ScrollAcross));
 		spawner.butterfly = Flyer("Butterfly");
 		spawner.firefly = Flyer("Firefly");
@@ -148,7 +148,7 @@ public static class Scenes {
 		Ground();
 		Make("Blackscreen", typeof(SpriteRenderer), typeof(Animator));
 		TutorialArcherController archer = Player(typeof(TutorialArcherController), 8).GetComponent<TutorialArcherController>();
-		archer.projectile = Arrow(typeof(CreateArrowAtImpactTutorial));
+		archer.projectile = Arrow(typeof(CreateArrowAtImpactTutorial), typeof(ScrollAcrossTutorial));
 		archer.projectileSpeed = 8;
 		archer.projectileHeight = 7;
 		Make("TutLvl", typeof(Animator));
@@ -181,12 +181,12 @@ public static class Scenes {
 	}
 
 	// The arrow flies under gravity; its head, a child, meets targets and the ground.
-	static GameObject Arrow(Type impact) {
+	static GameObject Arrow(Type impact, Type scroll) {
 		GameObject arrow = Make("Arrow", typeof(SpriteRenderer), typeof(Rigidbody2D));
 		GameObject head = Child(arrow, Make("ArrowHead", 0.3f, 0, typeof(AudioSource), typeof(BoxCollider)));
 		head.GetComponent<BoxCollider>().size = new Vector3(0.2f, 0.2f, 1);
 		head.GetComponent<BoxCollider>().isTrigger = true;
-		GameObject stuck = Box(Make("StuckArrow", typeof(SpriteRenderer), typeof(ScrollAcross), typeof(DestroyEverything)), 0.1f, 0.1f, true, null);
+		GameObject stuck = Box(Make("StuckArrow", typeof(SpriteRenderer), scroll, typeof(DestroyEverything)), 0.1f, 0.1f, true, null);
 		impact.GetField("arrow").SetValue(head.AddComponent(impact), Host.Prefab(stuck));
 		return Host.Prefab(arrow);
 	}

@@ -130,6 +130,7 @@ public class RunTests {
 		Run();
 		Player.noHit = true;
 		GameObject first = Clones("JumpObstacle").Concat(Clones("SlideObstacle")).Single();
+		GameObject mound = Spawn(Spawner.snowObscure, 6.5f);
 		float x = first.transform.position.x;
 		Host.Frame();
 		Assert.Equal(x - 3f / 60, first.transform.position.x, 3);
@@ -140,6 +141,7 @@ public class RunTests {
 		Assert.Empty(Clones("SuperTarget"));
 		Wait(1.5f);
 		Assert.True(first == null);
+		Assert.True(mound == null);
 		Assert.Empty(Clones("SlideJumpObstacle"));
 		Assert.Empty(Clones("SnowMound"));
 	}

@@ -18,13 +18,16 @@ public class TutorialTests {
 		Open("Tutorial");
 		Wait(1.1f);
 		Assert.NotEmpty(Clones("JumpObstacle"));
-		Step("Swipe Up\nto jump!", "swipe up", 3.4f);
-		Step("Swipe Down\nto slide!", "swipe down", 1.1f);
-		Step("Swipe back or\ntap the screen\nto shoot an arrow!", "swipe back", 2.1f);
-		Assert.Single(Clones("Arrow"));
-		Step("When things get tight\nswipe up to jump...", "swipe up", 2.1f);
-		Step("...Then down to slam\nback to the ground!", "swipe down", 0.35f);
-		Wait(20);
+		string printed = Output(() => {
+			Step("Swipe Up\nto jump!", "swipe up", 3.4f);
+			Step("Swipe Down\nto slide!", "swipe down", 1.1f);
+			Step("Swipe back or\ntap the screen\nto shoot an arrow!", "swipe back", 2.1f);
+			Assert.Single(Clones("Arrow"));
+			Step("When things get tight\nswipe up to jump...", "swipe up", 2.1f);
+			Step("...Then down to slam\nback to the ground!", "swipe down", 0.35f);
+			Wait(20);
+		});
+		Assert.DoesNotContain("Exception", printed);
 		Assert.Equal("Good Luck!", Text("Text1"));
 		Assert.Equal("ThumbsUp", State("Player"));
 		Wait(5.6f);
