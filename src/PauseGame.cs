@@ -115,6 +115,8 @@ public class PauseGame : MonoBehaviour {
 	public void Facebook(){															// Share to facebook, the camera takes a screen shot
 		
 		SA_Singleton <UM_Camera>.instance.SaveScreenshotToGallery();
+		SA_Singleton <UM_Camera>.instance.OnImagePicked -= OnImageFB;
+		SA_Singleton <UM_Camera>.instance.OnImagePicked -= OnImageTW;
 		SA_Singleton <UM_Camera>.instance.OnImagePicked += OnImageFB;
 		SA_Singleton <UM_Camera>.instance.GetImageFromGallery();
 	}
@@ -122,6 +124,8 @@ public class PauseGame : MonoBehaviour {
 	public void Twitter(){															// share to twitter, the camera takes a screen shot
 		
 		SA_Singleton <UM_Camera>.instance.SaveScreenshotToGallery();
+		SA_Singleton <UM_Camera>.instance.OnImagePicked -= OnImageFB;
+		SA_Singleton <UM_Camera>.instance.OnImagePicked -= OnImageTW;
 		SA_Singleton <UM_Camera>.instance.OnImagePicked += OnImageTW;
 		SA_Singleton <UM_Camera>.instance.GetImageFromGallery();
 	}

@@ -103,6 +103,12 @@ public class PersistentData : SA_Singleton<PersistentData> {
 		
 			WriteScoreData(file, data);
 			file.Close();
+
+			showAds = data.showAds;
+			pJarCount = data.pJarCount;
+			tgtLvl = data.tgtLvl;
+			invLvl = data.invLvl;
+			pntLvl = data.pntLvl;
 		}else{
 			FileStream file = new FileStream(filePath, FileMode.Open, FileAccess.Read);
 			

@@ -21,12 +21,12 @@ public class WPN_TextureLoader : EventDispatcher  {
 	
 	
 	/// <summary>
-	/// Waits for the download to finish, then dispatches "loaded" with the texture as event data.
+	/// Waits for the download to finish, then dispatches "loaded" with the texture as event data, or null when the download failed.
 	/// </summary>
 	private IEnumerator LoadCoroutin() {
 		WWW www = new WWW(_url);
 		yield return  www;
 
-		dispatch("loaded", www.texture);
+		dispatch("loaded", www.error == null ? www.texture : null);
 	}
 }

@@ -15,6 +15,7 @@ public class MenuTests {
 		Assert.True(File.Exists(SaveFile));
 		Wait(0.2f);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
+		Assert.Equal("X6", Text("PJarCountMM"));
 		Start(keepSave: true);
 		Wait(3.2f);
 		Assert.Equal("X6", Text("PJarCountMM"));

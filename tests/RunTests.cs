@@ -113,7 +113,10 @@ public class RunTests {
 		Do("press Fire1");
 		Assert.Equal(2, Clones("Arrow").Length);
 		Wait(0.5f);
-		Do("tap 960 540");
+		Find("FireArea").transform.position = new Vector3(10, 0, 0);
+		Assert.DoesNotContain("Exception", Output(() => Do("tap 480 540")));
+		Assert.Equal(2, Clones("Arrow").Length);
+		Do("tap 1440 540");
 		Assert.Equal(3, Clones("Arrow").Length);
 	}
 
