@@ -136,7 +136,8 @@ public class ArcherController : MonoBehaviour
 					
 				} 
 				if(t.phase == TouchPhase.Ended){
-					if(cooldown == false && Physics2D.Raycast(rayX.origin , rayX.direction).collider != null && Physics2D.Raycast(rayX.origin , rayX.direction).collider.tag == "FireMask" && sp1.x - ep1.x < 30 && sp1.x - ep1.x > -30 && sp1.y - ep1.y < 30 && sp1.y - ep1.y > -30){
+					RaycastHit2D hit = Physics2D.Raycast(rayX.origin , rayX.direction);
+					if(cooldown == false && hit.collider != null && hit.collider.tag == "FireMask" && sp1.x - ep1.x < 30 && sp1.x - ep1.x > -30 && sp1.y - ep1.y < 30 && sp1.y - ep1.y > -30){
 						bowFire.Play ();
 						arrow = Instantiate (projectile, new Vector3 (transform.position.x + projectileOffsetX, transform.position.y + projectileOffsetY, 0), Quaternion.AngleAxis (arrowRotation, Vector3.back)) as GameObject;
 						arrow.rigidbody2D.velocity = new Vector3 (projectileSpeed, projectileHeight, 0);
