@@ -92,7 +92,7 @@ public class ArcherController : MonoBehaviour
 		{	
 			foreach(Touch t in Input.touches)
 			{	
-				Ray rayX = Camera.main.ScreenPointToRay ((Vector3)sp1);
+				Ray rayX = Camera.main.ScreenPointToRay (sp1);
 				
 				
 				if(t.phase == TouchPhase.Began) 
